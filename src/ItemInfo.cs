@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ItemInfo : ScriptableObject
+{
+    public GameObject MeshPrefab;
+    public bool IsSymetrical;
+}
