@@ -40,7 +40,7 @@ public class Slot : MonoBehaviour
                 _ghostRenderer.material = Info.GhostMaterial_Red;
             }
         }
-        if(!ObjectInZone && _boundsRenderer.material != Info.GhostMaterial_Red)
+        if(!ObjectInZone && _boundsRenderer.sharedMaterial != Info.GhostMaterial_Red)
         {
             _boundsRenderer.material = Info.GhostMaterial_Red;
             _ghostRenderer.material = Info.GhostMaterial_Red;

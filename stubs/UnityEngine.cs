@@ -51,6 +51,7 @@ public class Transform : Component
 public class MeshRenderer : Component
 {
     public Material material;
+    public Material sharedMaterial => material;
     public bool enabled = true;
 }
 
@@ -79,7 +80,7 @@ public class GameObject : Object
 
     public void SetActive(bool value) => activeSelf = value;
 
-    // Calls the method, private ones too, on each component, as the engine does.
+    // Calls the method, private ones too, on each component.
     public void SendMessage(string method, object value = null)
     {
         foreach (var c in components)
